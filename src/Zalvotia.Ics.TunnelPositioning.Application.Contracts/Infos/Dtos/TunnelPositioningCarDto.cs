@@ -1,0 +1,14 @@
+using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.TunnelPositioning.Enums;
+
+namespace Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+
+public class TunnelPositioningCarDto : EntityDto<Guid>
+{
+    public Guid InfoId { get; set; }
+    public string? Name { get; set; }
+    public TunnelPositioningLeftRight LeftRight { get; set; }
+    public TunnelPositioningCarType CarType { get; set; }
+    public int Position { get; set; }
+    public string? InfoName { get; set; }
+}

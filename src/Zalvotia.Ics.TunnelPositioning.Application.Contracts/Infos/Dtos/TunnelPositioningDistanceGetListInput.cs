@@ -1,0 +1,5 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+
+public class TunnelPositioningDistanceGetListInput : PagedAndSortedResultRequestDto;

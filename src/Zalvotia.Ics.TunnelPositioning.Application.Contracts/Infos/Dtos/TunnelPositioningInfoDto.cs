@@ -1,0 +1,19 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+
+public class TunnelPositioningInfoDto : EntityDto<Guid>
+{
+    public string? Name { get; set; }
+    public string? LeftPile { get; set; }
+    public string? RightPile { get; set; }
+    public int LeftProgress { get; set; }
+    public int RightProgress { get; set; }
+    public Guid? LeftUwbClientId { get; set; }
+    public Guid? RightUwbClientId { get; set; }
+    public string? LeftDeviceNo { get; set; }
+    public string? RightDeviceNo { get; set; }
+    public int LeftDistanceZZM_EC { get; set; }
+    public int RightDistanceZZM_EC { get; set; }
+    public bool IsReverse { get; set; }
+}

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+
+public class UpdateTunnelPositioningLabelDto : CreateTunnelPositioningLabelDto;

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.TunnelPositioning.Enums;
+
+public enum TunnelPositioningLeftRight
+{
+    左,
+    右
+}

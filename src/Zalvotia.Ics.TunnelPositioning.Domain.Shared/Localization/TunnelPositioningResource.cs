@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.TunnelPositioning.Localization;
+
+public class TunnelPositioningResource;

@@ -1,0 +1,5 @@
+using Volo.Abp.Domain.Repositories;
+
+namespace Zalvotia.Ics.TunnelPositioning.Infos;
+
+public interface ITunnelPositioningInfoRepository : IRepository<TunnelPositioningInfo, Guid>;

@@ -1,0 +1,13 @@
+using Volo.Abp.Domain.Entities;
+using Zalvotia.Ics.TunnelPositioning.Enums;
+
+namespace Zalvotia.Ics.TunnelPositioning.Infos;
+
+public class TunnelPositioningCar : Entity<Guid>
+{
+    public Guid InfoId { get; set; }
+    public string? Name { get; set; }
+    public TunnelPositioningLeftRight LeftRight { get; set; }
+    public TunnelPositioningCarType CarType { get; set; }
+    public int Position { get; set; }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the UWB module (Zalvotia.Ics.Uwb).
+using Volo.Abp.AutoMapper;
+using Volo.Abp.EntityFrameworkCore;
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Uwb;
+
+[DependsOn(typeof(AbpAutoMapperModule))]
+public class UwbApplicationModule : AbpModule
+{
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        context.Services.AddAbpDbContext<UwbDbContext>("Uwb");
+        Configure<AbpAutoMapperOptions>(options => options.AddMaps<UwbApplicationModule>());
+    }
+}
