@@ -5,7 +5,6 @@ using Volo.Abp.Modularity;
 
 namespace Zalvotia.Ics.Uwb;
 
-[DependsOn(typeof(AbpAutoMapperModule))]
 public class UwbApplicationModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)

@@ -17,7 +17,7 @@ public abstract class TunnelPositioningTestBase : IDisposable
             .ToDictionary(x => $"ConnectionStrings:{x}", x => (string?)$"Data Source={Path.Combine(_folder, x)}.db");
         var services = new ServiceCollection();
         services.AddSingleton<IConfiguration>(new ConfigurationBuilder().AddInMemoryCollection(connectionStrings).Build());
-        _serviceProvider = services.AddApplication<TunnelPositioningTestModule>().BuildServiceProvider();
+        _serviceProvider = services.AddApplication<TunnelPositioningHttpApiHostModule>().BuildServiceProvider();
         _serviceProvider.InitializeApplication();
     }
 

@@ -16,21 +16,22 @@ public class EfCoreRepository<TDbContext, TEntity, TKey>(IServiceProvider servic
     where TEntity : Entity<TKey>
 {
     protected TDbContext DbContext => serviceProvider.GetRequiredService<TDbContext>();
+    protected DbSet<TEntity> DbSet => DbContext.Set<TEntity>();
     public AsyncQueryableExecuter AsyncExecuter { get; } = new();
 
-    public Task<IQueryable<TEntity>> GetQueryableAsync() => Task.FromResult<IQueryable<TEntity>>(DbContext.Set<TEntity>());
+    public Task<IQueryable<TEntity>> GetQueryableAsync() => Task.FromResult<IQueryable<TEntity>>(DbSet);
 
-    public Task<List<TEntity>> GetListAsync() => DbContext.Set<TEntity>().ToListAsync();
+    public Task<List<TEntity>> GetListAsync() => DbSet.ToListAsync();
 
-    public Task<List<TEntity>> GetListAsync(Expression<Func<TEntity, bool>> predicate) => DbContext.Set<TEntity>().Where(predicate).ToListAsync();
+    public Task<List<TEntity>> GetListAsync(Expression<Func<TEntity, bool>> predicate) => DbSet.Where(predicate).ToListAsync();
 
     public async Task<TEntity> GetAsync(TKey id, bool includeDetails = true) =>
-        await DbContext.Set<TEntity>().FindAsync(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);
+        await DbSet.FindAsync(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);
 
     public async Task<TEntity> GetAsync(Expression<Func<TEntity, bool>> predicate) =>
         await FirstOrDefaultAsync(predicate) ?? throw new EntityNotFoundException(typeof(TEntity));
 
-    public Task<TEntity?> FirstOrDefaultAsync(Expression<Func<TEntity, bool>> predicate) => DbContext.Set<TEntity>().FirstOrDefaultAsync(predicate);
+    public Task<TEntity?> FirstOrDefaultAsync(Expression<Func<TEntity, bool>> predicate) => DbSet.FirstOrDefaultAsync(predicate);
 
     public async Task<TEntity> InsertAsync(TEntity entity)
     {
@@ -48,7 +49,7 @@ public class EfCoreRepository<TDbContext, TEntity, TKey>(IServiceProvider servic
 
     public async Task DeleteAsync(TKey id)
     {
-        var entity = await DbContext.Set<TEntity>().FindAsync(id);
+        var entity = await DbSet.FindAsync(id);
         if (entity != null)
         {
             DbContext.Remove(entity);

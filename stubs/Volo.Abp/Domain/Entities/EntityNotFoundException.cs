@@ -2,4 +2,4 @@
 namespace Volo.Abp.Domain.Entities;
 
 public class EntityNotFoundException(Type entityType, object? id = null)
-    : Exception($"There is no such an entity. Entity type: {entityType.FullName}, id: {id}");
+    : Exception($"{entityType.Name} {id} is not found.");
