@@ -59,6 +59,7 @@ public class TunnelPositioningDailyProgressAppService : CrudAppService<
     /// <returns></returns>
     public virtual async Task<ListResultDto<TunnelPositioningDailyProgressMonthlyReportDto>> GetMonthlyReportAsync(Guid infoId)
     {
+        await CheckGetListPolicyAsync();
         var result = new List<TunnelPositioningDailyProgressMonthlyReportDto>();
         var dailyProgresses = new List<TunnelPositioningDailyProgress>();
         DateTime startTime = DateTime.Today;
@@ -88,6 +89,7 @@ public class TunnelPositioningDailyProgressAppService : CrudAppService<
     /// <returns></returns>
     public virtual async Task<TunnelPositioningDailyProgressNumberReportDto> GetNumberReportAsync(Guid infoId)
     {
+        await CheckGetListPolicyAsync();
         var dto = new TunnelPositioningDailyProgressNumberReportDto();
         var query = (await _repository.GetQueryableAsync()).Where(@_ => @_.InfoId == infoId);
         if (query.Any())

@@ -13,11 +13,4 @@ public class TunnelPositioningDistanceAppService : CrudAppService<TunnelPosition
     public TunnelPositioningDistanceAppService(ITunnelPositioningDistanceRepository repository) : base(repository)
     {
     }
-
-    protected override async Task<TunnelPositioningDistance> MapToEntityAsync(CreateTunnelPositioningDistanceDto input)
-    {
-        var entity = await base.MapToEntityAsync(input);
-        entity.SetId(input.InfoId);
-        return entity;
-    }
 }

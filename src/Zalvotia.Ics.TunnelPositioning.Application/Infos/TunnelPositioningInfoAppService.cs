@@ -93,7 +93,7 @@ namespace Zalvotia.Ics.TunnelPositioning.Infos
                 }
             }
 
-            var distance = await _distanceRepository.FirstOrDefaultAsync(x => x.Id == dto.Id);
+            var distance = await _distanceRepository.FirstOrDefaultAsync(x => x.InfoId == dto.Id);
             if (distance != null)
             {
                 dto.LeftDistanceZZM_EC = distance.LeftDistanceZZM_EC;

@@ -16,9 +16,4 @@ public class TunnelPositioningDistance : Entity<Guid>
     public int LeftDistanceZZM_EC { get; set; }
     public int RightDistanceZZM_EC { get; set; }
     public bool IsReverse { get; set; }
-
-    public void SetId(Guid id)
-    {
-        Id = id;
-    }
 }

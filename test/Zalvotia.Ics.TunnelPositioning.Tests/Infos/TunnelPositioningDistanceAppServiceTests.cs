@@ -22,7 +22,6 @@ public class TunnelPositioningDistanceAppServiceTests : TunnelPositioningTestBas
         };
         var distance = await service.CreateAsync(input);
 
-        Assert.Equal(infoId, distance.Id);
         var info = await GetRequiredService<ITunnelPositioningInfoAppService>().GetAsync(infoId);
         Assert.Equal(("K1+200", "K1+210", 100, 90, 5, true), (info.LeftPile, info.RightPile, info.LeftProgress, info.RightProgress, info.LeftDistanceZZM_EC, info.IsReverse));
         cars = GetRequiredService<ITunnelPositioningCarAppService>();
@@ -31,7 +30,7 @@ public class TunnelPositioningDistanceAppServiceTests : TunnelPositioningTestBas
         Assert.Equal(7, (await cars.GetAsync(otherCar.Id)).Position);
 
         input.LeftDistance_KW = 120;
-        await service.UpdateAsync(infoId, input);
+        await service.UpdateAsync(distance.Id, input);
         var progress = await GetRequiredService<ITunnelPositioningDailyProgressAppService>().GetListAsync(new TunnelPositioningDailyProgressGetListInput { InfoId = infoId });
         var today = Assert.Single(progress.Items);
         Assert.Equal((DateTime.Today, 120, 90), (today.Date, today.LeftProgress, today.RightProgress));
