@@ -1,7 +1,6 @@
 using Zalvotia.Ics.TunnelPositioning.Enums;
 using Zalvotia.Ics.TunnelPositioning.Infos;
 using Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
-using Microsoft.Extensions.Logging;
 
 using Volo.Abp.Domain.Repositories;
 using Volo.Abp.DependencyInjection;
@@ -42,17 +41,17 @@ public class TunnelPositioningDistanceLocalEventHandler :
     /// </summary>
     private async Task DoInfoAsync(TunnelPositioningDistance entity)
     {
-        var li = await _infoRepository.GetAsync(entity.InfoId);
-        li.LeftPile = entity.LeftPile;
-        li.RightPile = entity.RightPile;
-        li.LeftProgress = entity.LeftDistance_KW;
-        li.RightProgress = entity.RightDistance_KW;
+        var info = await _infoRepository.GetAsync(entity.InfoId);
+        info.LeftPile = entity.LeftPile;
+        info.RightPile = entity.RightPile;
+        info.LeftProgress = entity.LeftDistance_KW;
+        info.RightProgress = entity.RightDistance_KW;
         //DailyProgress
         var today= DateTime.Today;
-        var di = await _dailyProgressRepository.FirstOrDefaultAsync(x => x.InfoId == entity.InfoId && x.Date == today);
-        if (di == null)
+        var dailyProgress = await _dailyProgressRepository.FirstOrDefaultAsync(x => x.InfoId == entity.InfoId && x.Date == today);
+        if (dailyProgress == null)
         {
-            di = ObjectMapper.Map<CreateTunnelPositioningDailyProgressDto, TunnelPositioningDailyProgress>(
+            dailyProgress = ObjectMapper.Map<CreateTunnelPositioningDailyProgressDto, TunnelPositioningDailyProgress>(
                 new CreateTunnelPositioningDailyProgressDto
                 {
                     InfoId = entity.InfoId,
@@ -63,12 +62,12 @@ public class TunnelPositioningDistanceLocalEventHandler :
                     LeftProgress = entity.LeftDistance_KW,
                     RightProgress = entity.RightDistance_KW,
                 });
-            await _dailyProgressRepository.InsertAsync(di);
+            await _dailyProgressRepository.InsertAsync(dailyProgress);
         }
         else
         {
-            di.LeftProgress = entity.LeftDistance_KW;
-            di.RightProgress = entity.RightDistance_KW;
+            dailyProgress.LeftProgress = entity.LeftDistance_KW;
+            dailyProgress.RightProgress = entity.RightDistance_KW;
         }
     }
     /// <summary>
@@ -76,10 +75,10 @@ public class TunnelPositioningDistanceLocalEventHandler :
     /// </summary>
     private async Task DoCarsAsync(TunnelPositioningDistance entity)
     {
-        var cs = await _carRepository.GetListAsync(x => x.InfoId == entity.InfoId); ;
-        if (cs.Any(x => x.CarType == TunnelPositioningCarType.掘进机))
+        var cars = await _carRepository.GetListAsync(x => x.InfoId == entity.InfoId);
+        if (cars.Any(x => x.CarType == TunnelPositioningCarType.掘进机))
         {
-            foreach (var item in cs.Where(x => x.CarType == TunnelPositioningCarType.掘进机))
+            foreach (var item in cars.Where(x => x.CarType == TunnelPositioningCarType.掘进机))
             {
                 item.Position = item.LeftRight switch
                 {
@@ -89,9 +88,9 @@ public class TunnelPositioningDistanceLocalEventHandler :
                 };
             }
         }
-        if (cs.Any(x => x.CarType==TunnelPositioningCarType.二衬))
+        if (cars.Any(x => x.CarType==TunnelPositioningCarType.二衬))
         {
-            foreach (var item in cs.Where(x => x.CarType == TunnelPositioningCarType.二衬))
+            foreach (var item in cars.Where(x => x.CarType == TunnelPositioningCarType.二衬))
             {
                 item.Position = item.LeftRight switch
                 {
@@ -101,9 +100,9 @@ public class TunnelPositioningDistanceLocalEventHandler :
                 };
             }
         }
-        if (cs.Any(x => x.CarType == TunnelPositioningCarType.扣轮机))
+        if (cars.Any(x => x.CarType == TunnelPositioningCarType.扣轮机))
         {
-            foreach (var item in cs.Where(x => x.CarType == TunnelPositioningCarType.扣轮机))
+            foreach (var item in cars.Where(x => x.CarType == TunnelPositioningCarType.扣轮机))
             {
                 item.Position = item.LeftRight switch
                 {
