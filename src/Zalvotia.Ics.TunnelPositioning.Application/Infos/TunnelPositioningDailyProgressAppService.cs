@@ -61,22 +61,20 @@ public class TunnelPositioningDailyProgressAppService : CrudAppService<
     {
         await CheckGetListPolicyAsync();
         var result = new List<TunnelPositioningDailyProgressMonthlyReportDto>();
-        var dailyProgresses = new List<TunnelPositioningDailyProgress>();
         DateTime startTime = DateTime.Today;
         startTime = startTime.AddMonths(-11);
-        int day = 1;
-        startTime = startTime.AddDays(day - startTime.Day);
-        dailyProgresses = await _repository.GetListAsync(x => x.InfoId == infoId && x.Date >= startTime);
+        startTime = startTime.AddDays(1 - startTime.Day);
+        var dailyProgresses = await _repository.GetListAsync(x => x.InfoId == infoId && x.Date >= startTime);
         while (startTime < DateTime.Today)
         {
-            var dailyProgresses1 = dailyProgresses.Where(x => x.Date >= startTime && x.Date < startTime.AddMonths(1));
-            var count = dailyProgresses1.Count();
+            var monthProgresses = dailyProgresses.Where(x => x.Date >= startTime && x.Date < startTime.AddMonths(1));
+            var count = monthProgresses.Count();
 
             var dto = new TunnelPositioningDailyProgressMonthlyReportDto()
             {
                 Date = startTime,
-                LeftProgress = count > 0 ? dailyProgresses1.Max(x => x.LeftProgress) - dailyProgresses1.Min(x => x.LeftProgress) : 0,
-                RightProgress = count > 0 ? dailyProgresses1.Max(x => x.RightProgress) - dailyProgresses1.Min(x => x.RightProgress) : 0,
+                LeftProgress = count > 0 ? monthProgresses.Max(x => x.LeftProgress) - monthProgresses.Min(x => x.LeftProgress) : 0,
+                RightProgress = count > 0 ? monthProgresses.Max(x => x.RightProgress) - monthProgresses.Min(x => x.RightProgress) : 0,
             };
             result.Add(dto);
             startTime = startTime.AddMonths(1);
@@ -90,8 +88,7 @@ public class TunnelPositioningDailyProgressAppService : CrudAppService<
     public virtual async Task<TunnelPositioningDailyProgressNumberReportDto> GetNumberReportAsync(Guid infoId)
     {
         await CheckGetListPolicyAsync();
-        var dto = new TunnelPositioningDailyProgressNumberReportDto();
-        var query = (await _repository.GetQueryableAsync()).Where(@_ => @_.InfoId == infoId);
+        var query = (await _repository.GetQueryableAsync()).Where(x => x.InfoId == infoId);
         if (query.Any())
         {
             var leftAllMax = await _repository.AsyncExecuter.MaxAsync(query.Select(x => x.LeftProgress));
@@ -100,7 +97,7 @@ public class TunnelPositioningDailyProgressAppService : CrudAppService<
             int rightMonthMax = 0;
             int leftMonthMin = 0;
             int rightMonthMin = 0;
-            var monthQuery = query.Where(@_ => @_.Date >= DateTime.Today.AddMonths(-1).AddDays(-1));
+            var monthQuery = query.Where(x => x.Date >= DateTime.Today.AddMonths(-1).AddDays(-1));
             if (monthQuery.Any())
             {
                 leftMonthMax = await _repository.AsyncExecuter.MaxAsync(monthQuery.Select(x => x.LeftProgress));
@@ -113,7 +110,7 @@ public class TunnelPositioningDailyProgressAppService : CrudAppService<
             int rightWeekMax = 0;
             int leftWeekMin = 0;
             int rightWeekMin = 0;
-            var weekQuery = query.Where(@_ => @_.Date >= DateTime.Today.AddDays(-8));
+            var weekQuery = query.Where(x => x.Date >= DateTime.Today.AddDays(-8));
             if (weekQuery.Any())
             {
                 leftWeekMax = await _repository.AsyncExecuter.MaxAsync(weekQuery.Select(x => x.LeftProgress));
@@ -126,7 +123,7 @@ public class TunnelPositioningDailyProgressAppService : CrudAppService<
             int rightTodayMax = 0;
             int leftTodayMin = 0;
             int rightTodayMin = 0;
-            var todayQuery = query.Where(@_ => @_.Date >= DateTime.Today.AddDays(-1));
+            var todayQuery = query.Where(x => x.Date >= DateTime.Today.AddDays(-1));
             if (todayQuery.Any())
             {
                 leftTodayMax = await _repository.AsyncExecuter.MaxAsync(todayQuery.Select(x => x.LeftProgress));
