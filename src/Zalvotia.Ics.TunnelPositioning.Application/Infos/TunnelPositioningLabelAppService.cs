@@ -47,15 +47,15 @@ public class TunnelPositioningLabelAppService : CrudAppService<TunnelPositioning
 
 		public async Task<ListResultDto<TunnelPositioningLabelDto>> GetAllListAsync(Guid infoId)
 		{
-				var entity = await _repository.GetListAsync(x => x.InfoId == infoId);
-				return new ListResultDto<TunnelPositioningLabelDto>(await MapToGetListOutputDtosAsync(entity));
+				var entities = await _repository.GetListAsync(x => x.InfoId == infoId);
+				return new ListResultDto<TunnelPositioningLabelDto>(await MapToGetListOutputDtosAsync(entities));
 		}
 
 		protected override async Task<List<TunnelPositioningLabelDto>> MapToGetListOutputDtosAsync(List<TunnelPositioningLabel> entities)
 		{
 				var dtos = await base.MapToGetListOutputDtosAsync(entities);
 				var infos = await _infoRepository.GetListAsync();
-				var employee = await _employeeAppService.GetAllListAsync();
+				var employees = await _employeeAppService.GetAllListAsync();
 				foreach (var dto in dtos)
 				{
 						var info = infos.FirstOrDefault(x => x.Id == dto.InfoId);
@@ -63,7 +63,7 @@ public class TunnelPositioningLabelAppService : CrudAppService<TunnelPositioning
 						{
 								dto.InfoName = info.Name;
 						}
-						dto.EmployeeInfo = employee.Items.FirstOrDefault(x => x.Id == dto.EmployeeId);
+						dto.EmployeeInfo = employees.Items.FirstOrDefault(x => x.Id == dto.EmployeeId);
 				}
 
 				return dtos;
